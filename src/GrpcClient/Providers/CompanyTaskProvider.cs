@@ -38,8 +38,7 @@ internal class CompanyTaskProvider : ICompanyTaskProvider
         // A set Error wins even if a Result is also present. With no Error, the code relies on the
         // service having set Result, since the CompanyInfo constructor reads its fields.
         if (response.Error != null) return TaskResult<ICompanyInfo>.Fail(response.Error.Message);
-        CompanyInfo r = new CompanyInfo(response.Result);
-        return TaskResult<ICompanyInfo>.Success(r);
+        return TaskResult<ICompanyInfo>.Success(new CompanyInfo(response.Result));
     }
 
     /// <summary>
@@ -57,16 +56,14 @@ internal class CompanyTaskProvider : ICompanyTaskProvider
         };
         var response = await _companyTaskProvider.AuthenticateAsync(request);
         if (response.Error != null) return TaskResult<ICompanyInfo>.Fail(response.Error.Message);
-        CompanyInfo r = new CompanyInfo(response.Result);
-        return TaskResult<ICompanyInfo>.Success(r);
+        return TaskResult<ICompanyInfo>.Success(new CompanyInfo(response.Result));
     }
 
     public async Task<ITaskResult<ICompanyInfo>> GetCompanyInfoAsync(ICompany company)
     {
         CompanyResponse response = await _companyTaskProvider.GetCompanyAsync(company.GetCompany());
         if (response.Error != null) return TaskResult<ICompanyInfo>.Fail(response.Error.Message);
-        CompanyInfo r = new CompanyInfo(response.Result);
-        return TaskResult<ICompanyInfo>.Success(r);
+        return TaskResult<ICompanyInfo>.Success(new CompanyInfo(response.Result));
     }
 
     /// <summary>

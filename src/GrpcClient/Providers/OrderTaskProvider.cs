@@ -38,7 +38,6 @@ internal class OrderTaskProvider : IOrderTaskProvider
         // Unlike the list call, there is no emptiness check here; any Result is converted.
         PurchaseOrderResponse response = await _orderTaskProvider.GetTodayOrderAsync(company.GetCompany());
         if (response.Error != null) return TaskResult<IPurchaseOrder>.Fail(response.Error.Message);
-        PurchaseOrder r = new PurchaseOrder(response.Result);
-        return TaskResult<IPurchaseOrder>.Success(r);
+        return TaskResult<IPurchaseOrder>.Success(new PurchaseOrder(response.Result));
     }
 }

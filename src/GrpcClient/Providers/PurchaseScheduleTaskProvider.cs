@@ -26,7 +26,6 @@ internal class PurchaseScheduleTaskProvider : IPurchaseScheduleTaskProvider
         // is converted, and the PurchaseSchedule constructor turns its timestamps into DateTime
         // values.
         if (response.Error != null) return TaskResult<IPurchaseSchedule>.Fail(response.Error.Message);
-        PurchaseSchedule r = new PurchaseSchedule(response.Result);
-        return TaskResult<IPurchaseSchedule>.Success(r);
+        return TaskResult<IPurchaseSchedule>.Success(new PurchaseSchedule(response.Result));
     }
 }

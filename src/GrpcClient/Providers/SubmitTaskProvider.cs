@@ -28,15 +28,13 @@ public class SubmitTaskProvider : ISubmitTaskProvider
     {
         SubmitResponse response = await _submitTaskProvider.GetSubmitDataAsync(company.GetCompany());
         if (response.Error != null) return TaskResult<ISubmitData>.Fail(response.Error.Message);
-        SubmitData r = new SubmitData(response.Result);
-        return TaskResult<ISubmitData>.Success(r);
+        return TaskResult<ISubmitData>.Success(new SubmitData(response.Result));
     }
 
     public async Task<ITaskResult<ISubmitData>> SubmitAsync(ICompany company)
     {
         SubmitResponse response = await _submitTaskProvider.SubmitOrderAsync(company.GetCompany());
         if (response.Error != null) return TaskResult<ISubmitData>.Fail(response.Error.Message);
-        SubmitData r = new SubmitData(response.Result);
-        return TaskResult<ISubmitData>.Success(r);
+        return TaskResult<ISubmitData>.Success(new SubmitData(response.Result));
     }
 }
